@@ -28,6 +28,6 @@ public enum NoticeType
     /// <summary>
     /// 警告
     /// </summary>
-    [Description("调整排序")]
+    [Description("警告")]
     Warning,
 }

@@ -54,19 +54,15 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Metrics
         }
 
         /// <summary>
-        /// A per-name disable only takes effect if the name is in the regular Counter cache, so it
-        /// cannot switch off histograms, gauges or up-down counters. A name that is not cached is
-        /// ignored without any error.
+        /// A non-blank name switches off that name alone, whatever kind of instrument it is and
+        /// whether or not it has been made yet. As with Enable, the name must be in prefixed
+        /// lowercase form, for example "lmes_orders".
         /// </summary>
         public void Disable(string counterName = null)
         {
             if(!string.IsNullOrWhiteSpace(counterName))
             {
-                if(this._counters.TryGetValue(counterName, out var _))
-                {
-                    this._counterStatus[counterName] = false;
-                    return;
-                }
+                this._counterStatus[counterName] = false;
             }
             else
             {
