@@ -39,8 +39,12 @@ Console.WriteLine($"dingtalk: {Show(await services.GetRequiredService<IDingtalkP
 Console.WriteLine($"feishu: {Show(await services.GetRequiredService<IFeishuProvider>().SendAsync("Line PLB", "station PLB_GX11 stopped"))}");
 Console.WriteLine($"weixin: {Show(await services.GetRequiredService<IWeixinProvider>().SendMarkdownMessageAsync("Line PLC", "**PLC_GX21** back in production"))}");
 
+// A refused notice makes the example exit with 1.
 static string Show(TALDAREN.Plugin.MesSuite.Abstractions.Notices.Core.Models.EasyNoticeSendResponse response)
-    => response.IsSuccess ? "accepted" : $"refused {response.ErrCode} {response.ErrMsg}";
+{
+    Environment.ExitCode |= response.IsSuccess ? 0 : 1;
+    return response.IsSuccess ? "accepted" : $"refused {response.ErrCode} {response.ErrMsg}";
+}
 
 /// <summary>
 /// The caller's own enumeration provider, serving AbilityType.
