@@ -45,11 +45,11 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Enums
         /// <summary>
         /// 进站条码信息获取能力
         /// </summary>
-        public static AbilityType Inbound_ObtainBarcodeType = new AbilityType(11, nameof(Inbound_ObtainBarcodeType), "进站条码获取方式");
+        public static AbilityType Inbound_ObtainBarcodeType = new AbilityType(24, nameof(Inbound_ObtainBarcodeType), "进站条码获取方式");
         /// <summary>
         /// 出站条码信息获取能力
         /// </summary>
-        public static AbilityType Outbound_ObtainBarcodeType = new AbilityType(12, nameof(Outbound_ObtainBarcodeType), "出站条码获取方式");
+        public static AbilityType Outbound_ObtainBarcodeType = new AbilityType(25, nameof(Outbound_ObtainBarcodeType), "出站条码获取方式");
         /// <summary>
         /// 合格判断方式
         /// </summary>
@@ -555,14 +555,14 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Enums
         /// </summary>
         /// <typeparam name="T">枚举类型</typeparam>
         /// <returns></returns>
-        public static IEnumerable<T> GetAll<T>() where T : Enumeration<T>, new()
+        public static IEnumerable<T> GetAll<T>() where T : Enumeration<TKey>, new()
         {
             Type type = typeof(T);
             return type.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly)
                 .Select(f => f.GetValue(null)).Cast<T>();
         }
 
-        public static IEnumerable<T> GetAll<T>(Type type) where T : Enumeration<T>, new()
+        public static IEnumerable<T> GetAll<T>(Type type) where T : Enumeration<TKey>, new()
         {
             return type.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly)
                 .Select(f => f.GetValue(null)).Cast<T>();
@@ -573,7 +573,7 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Enums
         /// <typeparam name="T"></typeparam>
         /// <param name="name">枚举名</param>
         /// <returns></returns>
-        public static T GetByName<T>(string name) where T : Enumeration<T>, new()
+        public static T GetByName<T>(string name) where T : Enumeration<TKey>, new()
         {
             // The name match ignores case under the current culture. SingleOrDefault throws if two
             // members have names that differ only by case.
@@ -585,16 +585,14 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Enums
         /// <typeparam name="T"></typeparam>
         /// <param name="id">枚举ID</param>
         /// <returns></returns>
-        public static T GetByValue<T>(T id) where T : Enumeration<T>, new()
+        public static T GetByValue<T>(TKey id) where T : Enumeration<TKey>, new()
         {
-            // The == here compares references, because T carries no operator overload. Only the
-            // same instance will match.
-            return GetAll<T>().SingleOrDefault(s => s.Value == id);
+            // The values are compared with Equals, so a value that no member has gives null.
+            return GetAll<T>().SingleOrDefault(s => Equals(s.Value, id));
         }
         /// <summary>
         /// Two enumerations are equal when their runtime types and their values both match, so
-        /// AbilityType 11 and EntryResultConfig 11 are not equal. If Value is null, this call
-        /// throws.
+        /// AbilityType 11 and EntryResultConfig 11 are not equal. Two null values are equal.
         /// </summary>
         public virtual bool Equals(Enumeration<TKey> other)
         {
@@ -602,7 +600,7 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Enums
                 return false;
 
             var typeMatches = GetType() == other.GetType();
-            var valueMatches = Value.Equals(other.Value);
+            var valueMatches = Equals(Value, other.Value);
 
             return typeMatches && valueMatches;
         }
@@ -612,16 +610,20 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Enums
         /// </summary>
         public override int GetHashCode() => Value?.GetHashCode() ?? 0;
         /// <summary>
+        /// Compares the same way, so lists, sets and dictionaries find a member by its value.
+        /// </summary>
+        public override bool Equals(object obj) => Equals(obj as Enumeration<TKey>);
+        /// <summary>
         /// 根据枚举值获取枚举
         /// </summary>
         /// <typeparam name="T"></typeparam>
         /// <param name="value">枚举值</param>
         /// <returns></returns>
-        public static T FromValue<T>(T value) where T : Enumeration<T>, new()
+        public static T FromValue<T>(TKey value) where T : Enumeration<TKey>, new()
         {
-            // This looks up by reference, the same way GetByValue does, and throws
+            // This compares values the same way GetByValue does, and throws
             // InvalidOperationException when there is no match.
-            return Parse<T, T>(value, "value", item => item.Value == value);
+            return Parse<T, TKey>(value, "value", item => Equals(item.Value, value));
         }
         /// <summary>
         /// 根据枚举名获取枚举
@@ -629,7 +631,7 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Enums
         /// <typeparam name="T"></typeparam>
         /// <param name="name">枚举名</param>
         /// <returns></returns>
-        public static T FromName<T>(string name) where T : Enumeration<T>, new()
+        public static T FromName<T>(string name) where T : Enumeration<TKey>, new()
         {
             // Unlike GetByName, this name match is exact and case-sensitive, and it throws when
             // nothing matches instead of returning null.
@@ -644,7 +646,7 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Enums
         /// <param name="description"></param>
         /// <param name="predicate"></param>
         /// <returns></returns>
-        private static T Parse<T, K>(K enumeration, string description, Func<T, bool> predicate) where T : Enumeration<T>, new()
+        private static T Parse<T, K>(K enumeration, string description, Func<T, bool> predicate) where T : Enumeration<TKey>, new()
         {
             // FirstOrDefault takes the first match in field order, so duplicates are not reported.
             T result = GetAll<T>().FirstOrDefault(predicate);

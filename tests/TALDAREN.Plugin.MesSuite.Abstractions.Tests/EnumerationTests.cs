@@ -19,11 +19,15 @@ public class EnumerationTests
         Assert.Same(WorkType.Repair, IntegerEnumeration.GetByName<WorkType>("repair"));
         Assert.Same(MaterialType.Batch, IntegerEnumeration.GetByDescription<MaterialType>("批次料"));
         Assert.Same(BusinessText.UnknownReason, StringEnumeration.GetByName<BusinessText>("UNKNOWNREASON"));
-        Assert.Equal(8, IntegerEnumeration.AbsoluteDifference(AbilityType.Inbound_ObtainBarcodeType, AbilityType.ProductStateDetection));
+        Assert.Equal(8, IntegerEnumeration.AbsoluteDifference(AbilityType.ProductDelivery, AbilityType.ProductStateDetection));
+        var abilities = IntegerEnumeration.GetAll<AbilityType>().ToList();
+        Assert.Equal(abilities.Count, abilities.Select(x => x.Value).Distinct().Count());
 
         var clone = WorkType.Normal.Clone();
         Assert.NotSame(WorkType.Normal, clone);
         Assert.True(WorkType.Normal.Equals(clone));
+        Assert.Contains(clone, new[] { WorkType.Normal }.ToHashSet());
+        Assert.True(new Enumeration().Equals(new Enumeration()), "null values");
         var copy = WorkType.Normal.Copy<EntryResultConfig>();
         Assert.Equal((1, "Normal"), (copy.Value, copy.Name));
         Assert.True(copy.Equals(EntryResultConfig.OK));
