@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Diagnostics.Metrics;
@@ -30,8 +31,9 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Metrics
 
         /// <summary>
         /// Per-name switches, keyed by the lowercased prefixed name that CheckEnabled receives.
+        /// Concurrent, as a switch may be set while other threads record.
         /// </summary>
-        private readonly Dictionary<string, bool> _counterStatus = new Dictionary<string, bool>();
+        private readonly ConcurrentDictionary<string, bool> _counterStatus = new ConcurrentDictionary<string, bool>();
         private readonly ILogger<LmesMetrics> _logger;
         private bool _enable;
         public LmesMetrics(ILogger<LmesMetrics> logger)
@@ -85,12 +87,11 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Metrics
             {
                 return null;
             }
-            // This lookup runs outside the lock. Two threads can both miss and each create an
-            // instrument; TryAdd keeps the first, but the second thread returns its own uncached
-            // instance.
-            if(!_counters.TryGetValue(name,out var counter))
+            // The lookup runs inside the lock, so one instrument is made and cached for each name.
+            Counter<double> counter;
+            lock (locker)
             {
-                lock (locker)
+                if(!_counters.TryGetValue(name,out counter))
                 {
                     counter = _meter.CreateCounter<double>(name: name, unit: unit, description: description);
                     _counters.TryAdd(name, counter);
@@ -123,9 +124,10 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Metrics
             {
                 return null;
             }
-            if (!_upDownCounters.TryGetValue(name, out var counter))
+            UpDownCounter<double> counter;
+            lock (locker)
             {
-                lock (locker)
+                if (!_upDownCounters.TryGetValue(name, out counter))
                 {
                     counter = _meter.CreateUpDownCounter<double>(name: name, unit: unit, description: description);
                     _upDownCounters.TryAdd(name, counter);
@@ -156,9 +158,10 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Metrics
             {
                 return null;
             }
-            if (!_observableCounters.TryGetValue(name, out var counter))
+            ObservableCounter<double> counter;
+            lock (locker)
             {
-                lock (locker)
+                if (!_observableCounters.TryGetValue(name, out counter))
                 {
                     // When the instrument is already cached, the new observeValue callback is
                     // ignored; the first callback registered for a name is the one that stays in
@@ -178,9 +181,10 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Metrics
             {
                 return null;
             }
-            if (!_observableCounters.TryGetValue(name, out var counter))
+            ObservableCounter<double> counter;
+            lock (locker)
             {
-                lock (locker)
+                if (!_observableCounters.TryGetValue(name, out counter))
                 {
                     counter = _meter.CreateObservableCounter(name: name, observeValue, unit: unit, description: description);
                     _observableCounters.TryAdd(name, counter);
@@ -197,9 +201,10 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Metrics
             {
                 return null;
             }
-            if (!_observableUpDownCounters.TryGetValue(name, out var counter))
+            ObservableUpDownCounter<double> counter;
+            lock (locker)
             {
-                lock (locker)
+                if (!_observableUpDownCounters.TryGetValue(name, out counter))
                 {
                     counter = _meter.CreateObservableUpDownCounter(name: name, observeValue, unit: unit, description: description);
                     _observableUpDownCounters.TryAdd(name, counter);
@@ -216,9 +221,10 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Metrics
             {
                 return null;
             }
-            if (!_observableUpDownCounters.TryGetValue(name, out var counter))
+            ObservableUpDownCounter<double> counter;
+            lock (locker)
             {
-                lock (locker)
+                if (!_observableUpDownCounters.TryGetValue(name, out counter))
                 {
                     counter = _meter.CreateObservableUpDownCounter(name: name, observeValue, unit: unit, description: description);
                     _observableUpDownCounters.TryAdd(name, counter);
@@ -235,9 +241,10 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Metrics
             {
                 return null;
             }
-            if (!_observableGauges.TryGetValue(name, out var counter))
+            ObservableGauge<double> counter;
+            lock (locker)
             {
-                lock (locker)
+                if (!_observableGauges.TryGetValue(name, out counter))
                 {
                     counter = _meter.CreateObservableGauge(name: name, observeValue, unit: unit, description: description);
                     _observableGauges.TryAdd(name, counter);
@@ -254,9 +261,10 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Metrics
             {
                 return null;
             }
-            if (!_observableGauges.TryGetValue(name, out var counter))
+            ObservableGauge<double> counter;
+            lock (locker)
             {
-                lock (locker)
+                if (!_observableGauges.TryGetValue(name, out counter))
                 {
                     counter = _meter.CreateObservableGauge(name: name, observeValue, unit: unit, description: description);
                     _observableGauges.TryAdd(name, counter);
@@ -273,9 +281,10 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Metrics
             {
                 return null;
             }
-            if (!_histograms.TryGetValue(name, out var counter))
+            Histogram<double> counter;
+            lock (locker)
             {
-                lock (locker)
+                if (!_histograms.TryGetValue(name, out counter))
                 {
                     counter = _meter.CreateHistogram<double>(name: name, unit: unit, description: description);
                     _histograms.TryAdd(name, counter);
