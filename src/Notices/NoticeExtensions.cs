@@ -42,8 +42,8 @@ public static class NoticeExtensions
         noticeOptions ??= new NoticeOptions();
         services.AddEasyNotice(config =>
         {
-            // Only IntervalSeconds is copied from noticeOptions, so configure influences sending
-            // only through that value.
+            // IntervalSeconds and the channels that configure registered are copied from
+            // noticeOptions; those channels come after the ones read from configuration.
             config.IntervalSeconds = noticeOptions.IntervalSeconds;
             ////钉钉
             var dingtalkOptions = baseConfiguration?.GetSection("DingTalk").Get<DingtalkOptions>();
@@ -74,6 +74,7 @@ public static class NoticeExtensions
                 {
                     x.WebHook = weixinOptions.WebHook;
                 });
+            foreach (var extension in noticeOptions.Extensions) config.RegisterExtension(extension);
         });
         return services;
     }

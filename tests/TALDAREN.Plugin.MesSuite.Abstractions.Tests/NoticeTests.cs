@@ -4,6 +4,7 @@ using Microsoft.Extensions.DependencyInjection;
 using TALDAREN.Plugin.MesSuite.Abstractions.Notices;
 using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Dingtalk.Provider;
 using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Feishu.Provider;
+using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Weixin.Extensions;
 using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Weixin.Messages;
 using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Weixin.Provider;
 
@@ -36,17 +37,20 @@ public sealed class NoticeTests : IDisposable
     public async Task Alerts_reach_each_robot_signed_and_come_back_accepted()
     {
         var notices = Notices();
-        string[] titles = [Title(), Title(), Title()];
+        string[] titles = [Title(), Title(), Title(), Title()];
+        var configured = new ServiceCollection().AddNotice(new ConfigurationBuilder().Build(),
+            x => x.UseWeixin(w => w.WebHook = $"http://127.0.0.1:{robots.Port}/cgi-bin/webhook/send?key=k")).BuildServiceProvider();
 
         var answers = new[]
         {
             await notices.GetRequiredService<IDingtalkProvider>().SendAsync(titles[0], "line stopped"),
             await notices.GetRequiredService<IFeishuProvider>().SendAsync(titles[1], "line stopped"),
             await notices.GetRequiredService<IWeixinProvider>().SendAsync(titles[2], "line stopped"),
+            await configured.GetRequiredService<IWeixinProvider>().SendAsync(titles[3], "line stopped"),
         };
 
         Assert.All(answers, x => Assert.True(x.IsSuccess, x.ErrMsg));
-        Assert.Equal(["dingtalk", "feishu", "weixin"], robots.Accepted.Select(x => x.Robot));
+        Assert.Equal(["dingtalk", "feishu", "weixin", "weixin"], robots.Accepted.Select(x => x.Robot));
         Assert.Equal(titles.Select(x => $"text {x}\nline stopped"), robots.Accepted.Select(x => $"{x.Type} {x.Text}"));
     }
 

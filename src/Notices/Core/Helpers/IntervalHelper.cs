@@ -20,7 +20,8 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Notices.Core.Helpers
                 return await func.Invoke().ConfigureAwait(false);
             }
 
-            if (_keyValuePairs.TryGetValue(code, out var value))
+            var found = _keyValuePairs.TryGetValue(code, out var value);
+            if (found)
             {
                 // With a 10-second interval, a call at 0s runs, a call at 4s is skipped and a call
                 // at 12s runs.
@@ -31,8 +32,12 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Notices.Core.Helpers
                 }
             }
 
-            // The time is stored before func runs, so a failing call still starts the window.
-            _keyValuePairs.AddOrUpdate(code, x => DateTimeOffset.Now, (_, __) => DateTimeOffset.Now);
+            // The time is stored before func runs, so a failing call still starts the window. It
+            // is stored only over the time read above, so of two calls that pass together one runs.
+            if (!(found ? _keyValuePairs.TryUpdate(code, DateTimeOffset.Now, value) : _keyValuePairs.TryAdd(code, DateTimeOffset.Now)))
+            {
+                return new T();
+            }
 
             return await func.Invoke().ConfigureAwait(false);
         }
@@ -45,7 +50,8 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Notices.Core.Helpers
                 return;
             }
 
-            if (_keyValuePairs.TryGetValue(code, out var value))
+            var found = _keyValuePairs.TryGetValue(code, out var value);
+            if (found)
             {
                 if ((DateTimeOffset.Now - value).TotalSeconds < intervalSecond)
                 {
@@ -53,7 +59,10 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Notices.Core.Helpers
                 }
             }
 
-            _keyValuePairs.AddOrUpdate(code, x => DateTimeOffset.Now, (_, __) => DateTimeOffset.Now);
+            if (!(found ? _keyValuePairs.TryUpdate(code, DateTimeOffset.Now, value) : _keyValuePairs.TryAdd(code, DateTimeOffset.Now)))
+            {
+                return;
+            }
 
             await func.Invoke().ConfigureAwait(false);
         }
