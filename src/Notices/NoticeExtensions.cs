@@ -5,6 +5,7 @@ using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Core.Extensions;
 using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Dingtalk.Extensions;
 using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Dingtalk.Options;
 using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Feishu.Extensions;
+using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Feishu.Options;
 using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Weixin.Extensions;
 using TALDAREN.Plugin.MesSuite.Abstractions.Notices.Weixin.Options;
 
@@ -27,7 +28,7 @@ public static class NoticeExtensions
     {
         // The channel settings are read from the child sections DingTalk, Feishu and Weixin under
         // this section.
-        if (sectionName == null) sectionName = "Notice";
+        if (sectionName == null) sectionName = NoticeOptions.SectionName;
         NoticeOptions? noticeOptions = null;
         var baseConfiguration = configuration.GetSection(sectionName);
         if (baseConfiguration != null)
@@ -36,7 +37,7 @@ public static class NoticeExtensions
             // and configure still runs on it.
             noticeOptions = baseConfiguration.Get<NoticeOptions>() ?? new NoticeOptions();
 
-            if (configure != null) configure(noticeOptions!);
+            if (configure != null) configure(noticeOptions);
         }
 
         noticeOptions ??= new NoticeOptions();
@@ -46,7 +47,7 @@ public static class NoticeExtensions
             // noticeOptions; those channels come after the ones read from configuration.
             config.IntervalSeconds = noticeOptions.IntervalSeconds;
             ////钉钉
-            var dingtalkOptions = baseConfiguration?.GetSection("DingTalk").Get<DingtalkOptions>();
+            var dingtalkOptions = baseConfiguration?.GetSection(DingtalkOptions.SectionName).Get<DingtalkOptions>();
             // A channel is registered only when its child section binds to a non-null object. An
             // absent section leaves that channel off.
             if (dingtalkOptions != null)
@@ -58,7 +59,7 @@ public static class NoticeExtensions
                 });
             }
             ////飞书
-            var feishuOptions = baseConfiguration?.GetSection("Feishu").Get<DingtalkOptions>();
+            var feishuOptions = baseConfiguration?.GetSection(FeishuOptions.SectionName).Get<FeishuOptions>();
             if (feishuOptions != null)
             {
                 config.UseFeishu(x =>
