@@ -92,10 +92,10 @@ public abstract class ExportBaseDto : ExtensibleObject
 
         foreach (var propertyInfo in properties)
         {
-            var extraPropertyAttribute = propertyInfo.GetCustomAttribute<ExcelAttribute>();
-            if (extraPropertyAttribute != null)
+            var excelAttribute = propertyInfo.GetCustomAttribute<ExcelAttribute>();
+            if (excelAttribute != null)
             {
-                var columnName = $"{(propertyInfo.GetCustomAttribute<RequiredAttribute>() != null ? "*" : string.Empty)}{StringLocalizer[extraPropertyAttribute.TranslateKey]}";
+                var columnName = $"{(propertyInfo.GetCustomAttribute<RequiredAttribute>() != null ? "*" : string.Empty)}{StringLocalizer[excelAttribute.TranslateKey]}";
                 // The key must match exactly, including the "*" prefix. One missing column aborts
                 // the row with a message naming the sheet and column.
                 if (!value.TryGetValue(columnName, out var val))
@@ -106,7 +106,7 @@ public abstract class ExportBaseDto : ExtensibleObject
                 if (val is string strVal)
                 {
                     // Only strings are trimmed. A null cell reaches ChangeType as null.
-                    val = strVal?.ToString().Trim();
+                    val = strVal.Trim();
                 }
                 propertyInfo.SetValue(this, ChangeType(val, propertyInfo.PropertyType));
             }
@@ -138,8 +138,7 @@ public abstract class ExportBaseDto : ExtensibleObject
         // returned above, so nullable properties can still stay null.
         if (targetType.IsGenericType && targetType.GetGenericTypeDefinition().Equals(typeof(Nullable<>)))
         {
-            var coverter = new NullableConverter(targetType);
-            targetType = coverter.UnderlyingType;
+            targetType = new NullableConverter(targetType).UnderlyingType;
         }
 
         return Convert.ChangeType(obj, targetType);
