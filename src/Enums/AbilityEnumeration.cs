@@ -810,8 +810,7 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Enums
         public static int AbsoluteDifference(Enumeration<int> firstValue, Enumeration<int> secondValue)
         {
             // Both arguments must be non-null. For example, AbilityType values 11 and 3 give 8.
-            int absoluteDifference = Math.Abs(firstValue.Value - secondValue.Value);
-            return absoluteDifference;
+            return Math.Abs(firstValue.Value - secondValue.Value);
         }
     }
     /// <summary>
