@@ -19,16 +19,16 @@ public class ProcessFlowEto
     /// Read from the "Instance_ProcID" entry on every access, so it follows later changes to
     /// FlowItems.
     /// </summary>
-    public string ProcID => FlowItems["Instance_ProcID"]?.ToString();
+    public string ProcID => FlowItems[FlowItemCollection.InstanceID]?.ToString();
 
     public virtual FlowItemCollection FlowItems { get; }
 
     /// <summary>
     /// CancellationTokenSource
     /// </summary>
-    public CancellationTokenSource? InstanceCancellationTokenSource => (FlowItems[ProcID + "_CancellationTokenSource"]) as CancellationTokenSource;
+    public CancellationTokenSource? InstanceCancellationTokenSource => FlowItems[ProcID + "_CancellationTokenSource"] as CancellationTokenSource;
     /// <summary>
     /// CancellationTokenSource
     /// </summary>
-    public CancellationTokenSource? CancellationTokenSource => (FlowItems["CancellationTokenSource"]) as CancellationTokenSource;
+    public CancellationTokenSource? CancellationTokenSource => FlowItems[FlowItemCollection.CancellationTokenSource] as CancellationTokenSource;
 }

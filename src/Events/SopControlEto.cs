@@ -31,7 +31,7 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Events
         /// <summary>
         /// 流程节点ID
         /// </summary>
-        public string ProcID => FlowItems["Instance_ProcID"]?.ToString();
+        public string ProcID => FlowItems[FlowItemCollection.InstanceID]?.ToString();
         /// <summary>
         /// 流程对象
         /// </summary>
@@ -43,6 +43,6 @@ namespace TALDAREN.Plugin.MesSuite.Abstractions.Events
         /// <summary>
         /// 站点取消器
         /// </summary>
-        public CancellationTokenSource CancellationTokenSource => FlowItems["CancellationTokenSource"] as CancellationTokenSource;
+        public CancellationTokenSource CancellationTokenSource => FlowItems[FlowItemCollection.CancellationTokenSource] as CancellationTokenSource;
     }
 }
